@@ -30,6 +30,7 @@ namespace WinAppLauncher.Forms
         private Point m_shortcutsLocation = new Point(12, 4);
 
         private const int m_nExpandHotKeyId = 1;
+        internal const string m_sVendorWebSite = "http://www.allador.ch";
         private DropShadowForm m_dropShadowForm = null;
 
         public Configuration Configuration
@@ -384,7 +385,7 @@ namespace WinAppLauncher.Forms
                             }
                             else
                             {
-                                System.Diagnostics.Process.Start("http://www.allador.ch");
+                                System.Diagnostics.Process.Start(m_sVendorWebSite);
                                 this.CollapseLaunchbar();
                             }
                         }
@@ -714,7 +715,7 @@ namespace WinAppLauncher.Forms
             }
 
             // update position
-            if ((m_configuration.PlacementInfo.ScreenHotSpotLocation == PlacementInfo.eHotSpotLocation.eUnknown) ||
+            if ((m_configuration.PlacementInfo.ScreenHotSpotLocation == PlacementInfo.eHotSpotLocation.eTopLeft) ||
                 (m_configuration.PlacementInfo.ScreenHotSpotLocation == PlacementInfo.eHotSpotLocation.eLeft))
             {
                 this.Location = new Point(workingArea.X, workingArea.Y);

@@ -65,6 +65,14 @@ namespace WinAppLauncher.Themes
             set { m_appIcon = value; }
         }
 
+        /// <summary>
+        /// The text a theme shows in a list, such as the Options dialog's theme box.
+        /// </summary>
+        public override string ToString()
+        {
+            return ThemeName;
+        }
+
         private string m_sThemeName;
 
         private Color m_windowBackgroundColor;
