@@ -1143,7 +1143,7 @@ namespace WinAppLauncher.Forms
                             // every later row is marked invisible. Example: Height 800, logo 40
                             // high, image 32, margin 2: rows stop once height + 32 + 8 + 52 >=
                             // 800, i.e. height >= 708.
-                            if (height + ShortcutItem.ShortcutImageSize + (4 * ShortcutBase.ShortcutSelectionMargin) + ((m_logoRectangle.Height > 0) ? m_logoRectangle.Height + 12 : 0) >= this.Height)
+                            if (i < m_configuration.Shortcuts.Count - 1 && height + ShortcutItem.ShortcutImageSize + (4 * ShortcutBase.ShortcutSelectionMargin) + ((m_logoRectangle.Height > 0) ? m_logoRectangle.Height + 12 : 0) >= this.Height)
                                 bIsVisible = false;
                         }
                     }
