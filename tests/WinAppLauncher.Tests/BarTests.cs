@@ -27,10 +27,14 @@ namespace WinAppLauncher.Tests
         {
             using (Bar bar = Bar.Start(Bar.NewConfiguration(1)))
             {
+                Form shadow = Bar.Get<Form>(bar.Form, "m_dropShadowForm");
                 bar.Call("OnMouseEnter", EventArgs.Empty);
                 Assert.Equal(new Size(250, Screen.PrimaryScreen.WorkingArea.Height), bar.Form.Size);
+                Assert.True(shadow.Visible);
+                Assert.Equal(new Rectangle(bar.Form.Right, bar.Form.Top, shadow.Width, bar.Form.Height), shadow.Bounds);
                 bar.Call("OnMouseLeave", EventArgs.Empty);
                 Assert.False(bar.IsExpanded);
+                Assert.False(shadow.Visible);
 
                 bar.Call("OnMouseEnter", EventArgs.Empty);
                 bar.Call("contextMenu_Opening", null, new CancelEventArgs());
