@@ -50,7 +50,8 @@ namespace WinAppLauncher.Tests
         }
 
         /// <summary>
-        /// A Shell Link file with LinkInfo's local base path, a working directory and arguments.
+        /// A Shell Link file with an empty item ID list, LinkInfo's local base path, a working directory
+        /// and arguments.
         /// </summary>
         private static void WriteLink(string sLinkFile, string sTarget, string sWorkingDirectory, string sArguments)
         {
@@ -58,8 +59,10 @@ namespace WinAppLauncher.Tests
             {
                 writer.Write(0x4C);
                 writer.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
-                writer.Write(0x02 | 0x10 | 0x20 | 0x80);
+                writer.Write(0x01 | 0x02 | 0x10 | 0x20 | 0x80);
                 writer.Write(new byte[76 - 24]);
+                writer.Write((ushort)2);
+                writer.Write((ushort)0);
 
                 byte[] path = Encoding.ASCII.GetBytes(sTarget + "\0\0");
                 int nVolumeIdSize = 0x11;
