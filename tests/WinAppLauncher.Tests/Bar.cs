@@ -55,11 +55,11 @@ namespace WinAppLauncher.Tests
             Application.DoEvents();
         }
 
-        public static Configuration NewConfiguration(int nShortcuts, string sTarget = "/bin/sh")
+        public static Configuration NewConfiguration(int nShortcuts)
         {
             var configuration = new Configuration { ActivationCounter = 1 };
             for (int i = 0; i < nShortcuts; i++)
-                configuration.Shortcuts.Add(new ShortcutItem { ShortcutName = "Item" + i, ShortcutTarget = sTarget });
+                configuration.Shortcuts.Add(new ShortcutItem { ShortcutName = "Item" + i, ShortcutTarget = "/bin/sh" });
             return configuration;
         }
 
