@@ -19,7 +19,7 @@ namespace WinAppLauncher
             // Single-instance guard: the count includes this process, so any other process with
             // the same name makes it 2 or more and Main returns without showing a window.
             string thisprocessname = Process.GetCurrentProcess().ProcessName;
-            if (Process.GetProcesses().Count(p => p.ProcessName == thisprocessname) < 2)
+            if (Process.GetProcessesByName(thisprocessname).Length < 2)
             {
                 Diagnostics.CFormsTraceListener traceListener = new Diagnostics.CFormsTraceListener();
                 Trace.Listeners.Add(traceListener);

@@ -109,9 +109,6 @@ namespace WinAppLauncher.Forms
                     // open.
                     this.Focus();
                 }
-
-                // capture the mouse to be able to follow its movement when it -s dragged outside the form
-                this.Capture = true;
             }
             catch (Exception ex)
             {
@@ -356,6 +353,10 @@ namespace WinAppLauncher.Forms
         {
             try
             {
+                // A right click opens the context menu and launches nothing.
+                if ((e is MouseEventArgs) && (((MouseEventArgs)e).Button == MouseButtons.Right))
+                    return;
+
                 // Alt+click edits instead of launching.
                 if ((ModifierKeys & Keys.Alt) == Keys.Alt)
                 {

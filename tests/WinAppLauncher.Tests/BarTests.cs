@@ -30,6 +30,7 @@ namespace WinAppLauncher.Tests
                 Form shadow = Bar.Get<Form>(bar.Form, "m_dropShadowForm");
                 bar.Call("OnMouseEnter", EventArgs.Empty);
                 Assert.Equal(new Size(250, Screen.PrimaryScreen.WorkingArea.Height), bar.Form.Size);
+                Assert.False(bar.Form.Capture);
                 Assert.True(shadow.Visible);
                 Assert.Equal(new Rectangle(bar.Form.Right, bar.Form.Top, shadow.Width, bar.Form.Height), shadow.Bounds);
                 bar.Call("OnMouseLeave", EventArgs.Empty);
@@ -65,6 +66,8 @@ namespace WinAppLauncher.Tests
                     shortcut.ShortcutWorkingFolder = bar.Folder;
                     bar.Expand();
                     bar.Hover(shortcut);
+                    bar.Call("OnClick", new MouseEventArgs(MouseButtons.Right, 1, shortcut.X + 4, shortcut.Y + 4, 0));
+                    Assert.True(bar.IsExpanded);
                     if (i == 0)
                         bar.Call("OnClick", EventArgs.Empty);
                     else
