@@ -843,6 +843,7 @@ namespace WinAppLauncher.Forms
             {
                 this.Invalidate();
             }
+            shortcutDlg.Dispose();
         }
 
         void AddShortcutSeparator(bool bInsert)
@@ -1046,6 +1047,7 @@ namespace WinAppLauncher.Forms
 
                 this.Invalidate();
             }
+            optionsDlg.Dispose();
             m_bDoNotCollapse = false;
         }
 
@@ -1086,7 +1088,8 @@ namespace WinAppLauncher.Forms
                     {
                         Rectangle rcHover = m_logoRectangle;
                         rcHover.Inflate(6, 6);
-                        e.Graphics.DrawRectangle(new Pen(ThemeManager.ActiveTheme.WindowBorderColor), rcHover);
+                        using (Pen hoverPen = new Pen(ThemeManager.ActiveTheme.WindowBorderColor))
+                            e.Graphics.DrawRectangle(hoverPen, rcHover);
                     }
                     if (m_configuration.ShowBuyButton)
                     {

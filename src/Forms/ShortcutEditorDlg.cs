@@ -47,8 +47,8 @@ namespace WinAppLauncher.Forms
             }
         }
         /// <summary>
-        /// This is only used when ShortcutItem is null. A path ending in ".lnk" is read as a
-        /// shortcut, and any other path becomes the target.
+        /// This is only used when ShortcutItem is null. A path ending in ".lnk", in any case, is
+        /// read as a shortcut, and any other path becomes the target.
         /// </summary>
         private string m_sFileName = string.Empty;
 
@@ -241,7 +241,7 @@ namespace WinAppLauncher.Forms
         private void InitControls(string sFileName)
         {
             // Is it a shortcut?
-            if (Path.GetExtension(sFileName) == ".lnk")
+            if (string.Equals(Path.GetExtension(sFileName), ".lnk", StringComparison.OrdinalIgnoreCase))
             {
                 // If so, examine its content to populate edit controls...
                 ShortcutItem shortcutItem = GetShortcutInfo(sFileName);
@@ -308,6 +308,7 @@ namespace WinAppLauncher.Forms
                 sFileName = openFileDialog.FileName;
                 bOk = true;
             }
+            openFileDialog.Dispose();
 
             return (bOk);
         }
@@ -324,6 +325,7 @@ namespace WinAppLauncher.Forms
                 sFolderName = folderBrowserDialog.SelectedPath;
                 bOk = true;
             }
+            folderBrowserDialog.Dispose();
 
             return (bOk);
         }

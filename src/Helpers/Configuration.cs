@@ -71,12 +71,19 @@ namespace WinAppLauncher.Helpers
             }
             finally
             {
-                // Flush and Close run whether or not the write succeeded, so the handle is
-                // released on the error path too.
+                // Close flushes and runs whether or not the write succeeded. It releases the handle
+                // even when its flush fails, as on a full disk, and that failure fails the save.
                 if (fileStream != null)
                 {
-                    fileStream.Flush();
-                    fileStream.Close();
+                    try
+                    {
+                        fileStream.Close();
+                    }
+                    catch (Exception exc)
+                    {
+                        CTrace.TraceException(exc.StackTrace, exc.Message, string.Empty);
+                        bConfigurationSaved = false;
+                    }
                 }
             }
             return bConfigurationSaved;

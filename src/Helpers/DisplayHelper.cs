@@ -148,7 +148,7 @@ namespace WinAppLauncher.Helpers
         public static Display GetDisplay(string sDeviceName)
         {
             Display display = null;
-            foreach (Display displayInfo in GetDisplays())
+            foreach (Display displayInfo in GetDisplays() ?? new List<Display>())
             {
                 if (displayInfo.DeviceName == sDeviceName)
                 {

@@ -253,7 +253,8 @@ namespace WinAppLauncher.Helpers
             
             // The icon sits inside the selection margin: with margin 4 and size 32 it spans 4..36,
             // within the 40-pixel row height.
-            graphics.DrawImage(Icon.ToBitmap(), m_shortcutRectangle.X + ShortcutSelectionMargin, m_shortcutRectangle.Y + ShortcutSelectionMargin, ShortcutImageSize, ShortcutImageSize);
+            using (Bitmap iconBitmap = Icon.ToBitmap())
+                graphics.DrawImage(iconBitmap, m_shortcutRectangle.X + ShortcutSelectionMargin, m_shortcutRectangle.Y + ShortcutSelectionMargin, ShortcutImageSize, ShortcutImageSize);
 
             // The text starts 12 pixels past the icon width (2 * 6) and loses the same amount of
             // width; for size 32 at X=0 the text begins at 44.
@@ -261,6 +262,8 @@ namespace WinAppLauncher.Helpers
             
             TextRenderer.DrawText(graphics, ShortcutName, font, rectAppName, textColor, 
                                   TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
+
+            selectionBrush.Dispose();
         }
 
         private void UpdateShortcutRectangle(Point location, int nWidth)
@@ -316,6 +319,9 @@ namespace WinAppLauncher.Helpers
                               m_shortcutRectangle.Y + m_shortcutRectangle.Height - 1,
                               m_shortcutRectangle.X + m_shortcutRectangle.Width - 1,  
                               m_shortcutRectangle.Y + m_shortcutRectangle.Height - 1);
+
+            selectionBrush.Dispose();
+            borderPen.Dispose();
         }
 
         private void UpdateShortcutRectangle(Point location, int nWidth)
