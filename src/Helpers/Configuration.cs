@@ -324,9 +324,9 @@ namespace WinAppLauncher.Helpers
         /// </summary>
         public void SwapItems(int nIndex1, int nIndex2)
         {
-            ShortcutBase magicDrawable = Shortcuts[nIndex1];
+            ShortcutBase shortcut = Shortcuts[nIndex1];
             Shortcuts[nIndex1] = Shortcuts[nIndex2];
-            Shortcuts[nIndex2] = magicDrawable;
+            Shortcuts[nIndex2] = shortcut;
         }
     }
 }
