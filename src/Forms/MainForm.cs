@@ -20,7 +20,7 @@ namespace WinAppLauncher.Forms
 
         private bool m_bDoNotCollapse = false;
         private bool m_bEnableScrolling = true;
-        private int m_nScollIndex = 0;
+        private int m_nScrollIndex = 0;
         private bool m_bLogoHovered = false;
 
         private Rectangle m_logoRectangle = Rectangle.Empty;
@@ -162,12 +162,12 @@ namespace WinAppLauncher.Forms
                 // up stops at index 0.
                 if (e.Delta < 0 && m_bEnableScrolling)
                 {
-                    m_nScollIndex++;
+                    m_nScrollIndex++;
                     Invalidate();
                 }
-                else if (e.Delta > 0 && (m_nScollIndex > 0))
+                else if (e.Delta > 0 && (m_nScrollIndex > 0))
                 {
-                    m_nScollIndex--;
+                    m_nScrollIndex--;
                     Invalidate();
                 }
             }
@@ -661,7 +661,7 @@ namespace WinAppLauncher.Forms
             m_dropShadowForm.ShowDropShadow();
 
             // Expanding always resets scrolling to the top of the list.
-            m_nScollIndex = 0;
+            m_nScrollIndex = 0;
         }
 
         private void CollapseLaunchbar()
@@ -1034,7 +1034,7 @@ namespace WinAppLauncher.Forms
             if (optionsDlg.ShowDialog() == DialogResult.OK)
             {
                 // The scroll resets because the image size or theme may change row heights.
-                m_nScollIndex = 0;
+                m_nScrollIndex = 0;
 
                 // hotkey may have been changed, so re-register...
                 this.UnregisterHotKey();
@@ -1122,9 +1122,9 @@ namespace WinAppLauncher.Forms
                         ShortcutBase shortcut = m_configuration.Shortcuts[i];
                         // Rows above the scroll index are flagged invisible so HitTest and the
                         // arrow-key selection skip them, not only so they are left unpainted.
-                        if (i < m_nScollIndex)
+                        if (i < m_nScrollIndex)
                         {
-                            // do not draw this shortcut if index is smaller than scoll index
+                            // do not draw this shortcut if index is smaller than scroll index
                             shortcut.Visible = false;
                         }
                         else

@@ -145,12 +145,12 @@ namespace WinAppLauncher.Tests
                     bar.Call("OnMouseWheel", wheelDown);
                     bar.Paint();
                 }
-                int nScrollIndex = Bar.Get<int>(bar.Form, "m_nScollIndex");
+                int nScrollIndex = Bar.Get<int>(bar.Form, "m_nScrollIndex");
                 Assert.True(last.Visible);
                 Assert.False(bar.Shortcuts[nScrollIndex - 1].Visible);
 
                 bar.Call("OnMouseWheel", wheelDown);
-                Assert.Equal(nScrollIndex, Bar.Get<int>(bar.Form, "m_nScollIndex"));
+                Assert.Equal(nScrollIndex, Bar.Get<int>(bar.Form, "m_nScrollIndex"));
             }
         }
     }
