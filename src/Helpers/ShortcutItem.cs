@@ -74,11 +74,11 @@ namespace WinAppLauncher.Helpers
             set { m_icon = value; }
         }
 
-        static int m_nShortcutImageSize = 32;
+        static int s_nShortcutImageSize = 32;
         public static int ShortcutImageSize
         {
-            get { return m_nShortcutImageSize; }
-            set { m_nShortcutImageSize = value; }
+            get { return s_nShortcutImageSize; }
+            set { s_nShortcutImageSize = value; }
         }
 
         #endregion

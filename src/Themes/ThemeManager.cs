@@ -34,7 +34,7 @@ namespace WinAppLauncher.Themes
         /// </summary>
         public static void Initialize(Icon appIcon)
         {
-            if (!m_bInitialized)
+            if (!s_bInitialized)
             {
                 var whiteTheme = new Theme
                 {
@@ -79,7 +79,7 @@ namespace WinAppLauncher.Themes
                 s_themes.Add(whiteTheme.ThemeName, whiteTheme);
                 s_themes.Add(silverTheme.ThemeName, silverTheme);
                 SetActiveTheme(darkTheme.ThemeName);
-                m_bInitialized = true;
+                s_bInitialized = true;
             }
         }
 
@@ -218,6 +218,6 @@ namespace WinAppLauncher.Themes
 
         private static string s_sActiveThemeName;
         private static Dictionary<string, Theme> s_themes = new Dictionary<string, Theme>();
-        private static bool m_bInitialized = false;
+        private static bool s_bInitialized = false;
     }
 }
