@@ -186,7 +186,7 @@ namespace WinAppLauncher.Forms
 
                 toolStripMenuItemInsertShortcut.Enabled = m_hoveredShortcut != null;
                 toolStripMenuItemEditShortcut.Enabled = ((m_hoveredShortcut != null) && (m_hoveredShortcut is ShortcutItem));
-                this.toolStripMenuItemDeleteItem.Enabled = (m_hoveredShortcut != null) && (m_hoveredShortcut != null);
+                this.toolStripMenuItemDeleteItem.Enabled = m_hoveredShortcut != null;
 
                 this.toolStripMenuItemEditSeparator.Enabled = ((m_hoveredShortcut != null) && (m_hoveredShortcut is ShortcutSeparator));
 

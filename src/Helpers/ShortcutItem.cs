@@ -220,7 +220,7 @@ namespace WinAppLauncher.Helpers
             processInfo.WorkingDirectory = ShortcutWorkingFolder;
 
             // Run as Administrator
-            if ((RunAsAdministrator))
+            if (RunAsAdministrator)
             {
                 // The "runas" verb requests elevation; declining the prompt makes Process.Start
                 // throw, and the caller sees that exception.
