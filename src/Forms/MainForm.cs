@@ -518,7 +518,7 @@ namespace WinAppLauncher.Forms
                         // set focus to form to be able to deactivate it on escape
                         this.Focus();
 
-                        // capture the mouse to be able to follow its movement when it -s dragged outside the form
+                        // capture the mouse to be able to follow its movement when it is dragged outside the form
                         this.Capture = true;
                     }
                     else
@@ -538,7 +538,7 @@ namespace WinAppLauncher.Forms
         {
             try
             {
-                // check wether file is enabled for dropping
+                // check whether file is enabled for dropping
                 if (e.Data.GetDataPresent(DataFormats.FileDrop, false) == true)
                 {
                     // if file drop is enabled, indicate that there are shortcuts can be copied

@@ -162,7 +162,7 @@ namespace WinAppLauncher.Helpers
                         ScreenHotSpotLocation = PlacementInfo.eHotSpotLocation.eTopLeft
                     };
                 }
-                // Count the number of times the application hs been activated.
+                // Count the number of times the application has been activated.
                 configuration.ActivationCounter++;
 
                 // Show the "Shopping Cart" every 10th activation.

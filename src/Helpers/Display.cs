@@ -30,7 +30,7 @@ namespace WinAppLauncher.Helpers
 
         // N.B. Screen.DeviceName returns an adapter name for a Windows Forms Screen object instance.
         // This seems strange to me as that's not what I would expect but the implementation is below and
-        // that is what it is doing in .Net. internal string GetDeviceName(int index). (In this context DeviceName is the im-plied 'Adapter Name').
+        // that is what it is doing in .Net. internal string GetDeviceName(int index). (In this context DeviceName is the implied 'Adapter Name').
         private string m_sDeviceName;
         public string DeviceName
         {
