@@ -518,7 +518,7 @@ namespace WinAppLauncher.Forms
 			this.labelShortcutName = new System.Windows.Forms.Label();
 			this.textBoxShortcutName = new System.Windows.Forms.TextBox();
 			this.textBoxShortcutTarget = new System.Windows.Forms.TextBox();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelShortcutTarget = new System.Windows.Forms.Label();
 			this.textBoxWorkingFolder = new System.Windows.Forms.TextBox();
 			this.labelWorkingFolder = new System.Windows.Forms.Label();
 			this.pictureBoxIcon = new System.Windows.Forms.PictureBox();
@@ -527,7 +527,7 @@ namespace WinAppLauncher.Forms
 			this.buttonPickShortcutTarget = new System.Windows.Forms.Button();
 			this.buttonPickWorkingFolder = new System.Windows.Forms.Button();
 			this.textBoxShortcutArguments = new System.Windows.Forms.TextBox();
-			this.label2 = new System.Windows.Forms.Label();
+			this.labelShortcutArguments = new System.Windows.Forms.Label();
 			this.checkBoxRunAsAdministrator = new System.Windows.Forms.CheckBox();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxIcon)).BeginInit();
 			this.SuspendLayout();
@@ -566,15 +566,15 @@ namespace WinAppLauncher.Forms
 			this.textBoxShortcutTarget.Size = new System.Drawing.Size(473, 20);
 			this.textBoxShortcutTarget.TabIndex = 1;
 			// 
-			// label1
+			// labelShortcutTarget
 			// 
-			this.label1.AutoSize = true;
-			this.label1.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-			this.label1.Location = new System.Drawing.Point(10, 83);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(80, 13);
-			this.label1.TabIndex = 2;
-			this.label1.Text = "Shortcut target:";
+			this.labelShortcutTarget.AutoSize = true;
+			this.labelShortcutTarget.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+			this.labelShortcutTarget.Location = new System.Drawing.Point(10, 83);
+			this.labelShortcutTarget.Name = "labelShortcutTarget";
+			this.labelShortcutTarget.Size = new System.Drawing.Size(80, 13);
+			this.labelShortcutTarget.TabIndex = 2;
+			this.labelShortcutTarget.Text = "Shortcut target:";
 			// 
 			// textBoxWorkingFolder
 			// 
@@ -678,15 +678,15 @@ namespace WinAppLauncher.Forms
 			this.textBoxShortcutArguments.Size = new System.Drawing.Size(473, 20);
 			this.textBoxShortcutArguments.TabIndex = 3;
 			// 
-			// label2
+			// labelShortcutArguments
 			// 
-			this.label2.AutoSize = true;
-			this.label2.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-			this.label2.Location = new System.Drawing.Point(10, 109);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(60, 13);
-			this.label2.TabIndex = 8;
-			this.label2.Text = "Arguments:";
+			this.labelShortcutArguments.AutoSize = true;
+			this.labelShortcutArguments.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+			this.labelShortcutArguments.Location = new System.Drawing.Point(10, 109);
+			this.labelShortcutArguments.Name = "labelShortcutArguments";
+			this.labelShortcutArguments.Size = new System.Drawing.Size(60, 13);
+			this.labelShortcutArguments.TabIndex = 8;
+			this.labelShortcutArguments.Text = "Arguments:";
 			// 
 			// checkBoxRunAsAdministrator
 			// 
@@ -713,7 +713,7 @@ namespace WinAppLauncher.Forms
 			this.ClientSize = new System.Drawing.Size(623, 215);
 			this.Controls.Add(this.checkBoxRunAsAdministrator);
 			this.Controls.Add(this.textBoxShortcutArguments);
-			this.Controls.Add(this.label2);
+			this.Controls.Add(this.labelShortcutArguments);
 			this.Controls.Add(this.buttonPickWorkingFolder);
 			this.Controls.Add(this.buttonPickShortcutTarget);
 			this.Controls.Add(this.buttonCancel);
@@ -722,7 +722,7 @@ namespace WinAppLauncher.Forms
 			this.Controls.Add(this.textBoxWorkingFolder);
 			this.Controls.Add(this.labelWorkingFolder);
 			this.Controls.Add(this.textBoxShortcutTarget);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.labelShortcutTarget);
 			this.Controls.Add(this.textBoxShortcutName);
 			this.Controls.Add(this.labelShortcutName);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -744,7 +744,7 @@ namespace WinAppLauncher.Forms
         private System.Windows.Forms.Label labelShortcutName;
         private System.Windows.Forms.TextBox textBoxShortcutName;
         private System.Windows.Forms.TextBox textBoxShortcutTarget;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelShortcutTarget;
         private System.Windows.Forms.TextBox textBoxWorkingFolder;
         private System.Windows.Forms.Label labelWorkingFolder;
         private System.Windows.Forms.PictureBox pictureBoxIcon;
@@ -753,7 +753,7 @@ namespace WinAppLauncher.Forms
         private System.Windows.Forms.Button buttonPickShortcutTarget;
         private System.Windows.Forms.Button buttonPickWorkingFolder;
         private System.Windows.Forms.TextBox textBoxShortcutArguments;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelShortcutArguments;
         private System.Windows.Forms.CheckBox checkBoxRunAsAdministrator;
 	}
 }
